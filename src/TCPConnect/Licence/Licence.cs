@@ -1,0 +1,6 @@
+namespace TCPConnect.Licence
+{
+    class Licence
+    {
+    }
+}

@@ -1,0 +1,10 @@
+namespace TCPConnect
+{
+    public enum MessageType
+    {
+        Incomming,
+        Outgoing,
+        Info,
+        Error = 7,
+    }
+}

@@ -1,0 +1,11 @@
+using Lanlarel.Localize;
+
+namespace ValueConverters
+{
+    public enum ConnectionStatus
+    {
+        Disconnected,
+        Connecting,
+        Connected,
+    }
+}
