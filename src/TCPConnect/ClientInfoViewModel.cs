@@ -1,6 +1,4 @@
 using Caliburn.Micro;
-using Create3D.Shared.Internal;
-using Create3D.Shared.UI;
 using System;
 using System.ComponentModel.Composition;
 using System.Windows;
@@ -132,6 +130,15 @@ namespace TCPConnect
             }
         }
         private string port;
+
+        public ConnectionStatus ConnectionStatus
+        {
+            get
+            {
+                return connectionStatus;
+            }
+        }
+        private ConnectionStatus connectionStatus;
 
         public FlowDocument Messages { get; set; }
         #endregion
