@@ -86,13 +86,15 @@ namespace TCPConnect
         private void Receive(TcpClient client, SynchronizationContext context)
         {
             byte[] buffer = new byte[4096];
+            Decoder decoder = Encoding.UTF8.GetDecoder();
+            char[] chars = new char[Encoding.UTF8.GetMaxCharCount(buffer.Length)];
             try
             {
                 NetworkStream stream = client.GetStream();
                 int count;
                 while ((count = stream.Read(buffer, 0, buffer.Length)) > 0)
                 {
-                    string message = Encoding.UTF8.GetString(buffer, 0, count);
+                    string message = new string(chars, 0, decoder.GetChars(buffer, 0, count, chars, 0));
                     if (context != null)
                         context.Post(state => _messageReceived((string)state), message);
                     else

@@ -60,11 +60,14 @@ namespace TCPConnect.Tests
             Assert.True(communicator.Send("alice: hello"));
 
             byte[] reply = Encoding.UTF8.GetBytes("grüße");
-            stream.Write(reply, 0, reply.Length);
+            stream.Write(reply, 0, 3);
             Assert.True(context.Posted.TryTake(out Action post, Timeout));
             Assert.Empty(received);
             post();
-            Assert.Equal(new[] { "grüße" }, received);
+            stream.Write(reply, 3, reply.Length - 3);
+            Assert.True(context.Posted.TryTake(out post, Timeout));
+            post();
+            Assert.Equal("grüße", string.Concat(received));
 
             Assert.True(communicator.Disconnect("alice", "127.0.0.1", "TCP", port));
             Assert.False(communicator.IsConnected);
