@@ -18,7 +18,7 @@ namespace TCPConnect
             Messages = new FlowDocument();
             _tcpClient = new TCPCommunicator(cbMessageReceived);
 
-            cmdConnectToServer = new DelegateCommand(OnConnecToServer, () => { return !_tcpClient.IsConnected; });
+            cmdConnectToServer = new DelegateCommand(OnConnectToServer, () => { return !_tcpClient.IsConnected; });
             cmdDisconnectFromServer = new DelegateCommand(OnDisconnectFromServer, () => { return _tcpClient.IsConnected; });
             cmdSendMessage = new DelegateCommand(OnSendMessage);
         }
@@ -144,7 +144,7 @@ namespace TCPConnect
         #endregion
 
         #region Connect
-        private void OnConnecToServer()
+        private void OnConnectToServer()
         {
             if (_tcpClient.Connect(username, serverAddress, serverType, port))
                 connectionStatus = ConnectionStatus.Connected;
