@@ -1,5 +1,3 @@
-using Lanlarel.Localize;
-
 namespace ValueConverters
 {
     public enum ConnectionStatus
